@@ -3,8 +3,12 @@ namespace clojure.reflect
 
    [global::System.Serializable]
    [global::System.Runtime.InteropServices.ComVisible(true)]
-   public class Constructor : global::DeftypeBase.clojure.reflect.Constructor29437, global::clojure.lang.IRecord, global::clojure.lang.IHashEq, global::clojure.lang.IObj, global::clojure.lang.ILookup, global::clojure.lang.IKeywordLookup, global::clojure.lang.IPersistentMap, global::clojure.lang.Associative, global::clojure.lang.Counted, global::clojure.lang.IPersistentCollection, global::System.Collections.IDictionary
+   public class Constructor : global::DeftypeBase.clojure.reflect.Constructor29437, global::clojure.lang.IRecord, global::clojure.lang.IHashEq, global::clojure.lang.IObj, global::clojure.lang.ILookup, global::clojure.lang.IKeywordLookup, global::clojure.lang.IPersistentMap, global::clojure.lang.Associative, global::clojure.lang.Counted, global::clojure.lang.IPersistentCollection
    {
+      static readonly global::clojure.lang.Keyword const__0, const__1, const__2, const__3;
+      static readonly global::clojure.lang.AFn const__4, const__16, const__21;
+      static readonly global::clojure.lang.Var const__5, const__6, const__7, const__8, const__10, const__11, const__13, const__14, const__15, const__17, const__18, const__19, const__20, const__22, const__23, const__24, const__25, const__26, const__27, const__28, const__30, const__31;
+      static readonly object const__9, const__12, const__29, const__32;
       static Constructor()
       {
          const__0 = global::clojure.lang.RT.keyword(null, "name");
