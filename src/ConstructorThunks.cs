@@ -10,33 +10,18 @@ namespace clojure.reflect
    /// Lookup thunks handed out by getLookupThunk: each reads its field from a record of the remembered
    /// class and returns itself for any other target, so a miss is told apart from a field holding null.
    /// </summary>
-   public sealed class cgb : global::clojure.lang.ILookupThunk
+   public abstract class FieldThunk : global::clojure.lang.ILookupThunk
    {
       readonly object cls;
-      public cgb(object meta, object cls) { this.cls = cls; }
-      public object get(object a) { return ReferenceEquals(a?.GetType(), cls) ? ((global::DeftypeBase.clojure.reflect.Constructor29437)a).parameter_types : this; }
+      readonly Func<global::DeftypeBase.clojure.reflect.Constructor29437, object> field;
+      protected FieldThunk(object cls, Func<global::DeftypeBase.clojure.reflect.Constructor29437, object> field) { this.cls = cls; this.field = field; }
+      public object get(object a) { return ReferenceEquals(a?.GetType(), cls) ? field((global::DeftypeBase.clojure.reflect.Constructor29437)a) : this; }
    }
 
-   public sealed class cgd : global::clojure.lang.ILookupThunk
-   {
-      readonly object cls;
-      public cgd(object meta, object cls) { this.cls = cls; }
-      public object get(object a) { return ReferenceEquals(a?.GetType(), cls) ? ((global::DeftypeBase.clojure.reflect.Constructor29437)a).name : this; }
-   }
-
-   public sealed class cgf : global::clojure.lang.ILookupThunk
-   {
-      readonly object cls;
-      public cgf(object meta, object cls) { this.cls = cls; }
-      public object get(object a) { return ReferenceEquals(a?.GetType(), cls) ? ((global::DeftypeBase.clojure.reflect.Constructor29437)a).flags : this; }
-   }
-
-   public sealed class cgh : global::clojure.lang.ILookupThunk
-   {
-      readonly object cls;
-      public cgh(object meta, object cls) { this.cls = cls; }
-      public object get(object a) { return ReferenceEquals(a?.GetType(), cls) ? ((global::DeftypeBase.clojure.reflect.Constructor29437)a).declaring_class : this; }
-   }
+   public sealed class cgb : FieldThunk { public cgb(object meta, object cls) : base(cls, r => r.parameter_types) { } }
+   public sealed class cgd : FieldThunk { public cgd(object meta, object cls) : base(cls, r => r.name) { } }
+   public sealed class cgf : FieldThunk { public cgf(object meta, object cls) : base(cls, r => r.flags) { } }
+   public sealed class cgh : FieldThunk { public cgh(object meta, object cls) : base(cls, r => r.declaring_class) { } }
 
    /// <summary>
    /// The call sites through which the record builds its copies: each creates an instance of the Type

@@ -11,7 +11,7 @@ namespace clojure.lang
       static readonly ConcurrentDictionary<Symbol, Var> vars = new ConcurrentDictionary<Symbol, Var>();
 
       /// <summary>
-      /// Binds the clojure.core functions that the records invoke through var roots; the other vars
+      /// Binds the core functions that the records invoke through var roots; the other vars
       /// they name stay unbound.
       /// </summary>
       static RT()
