@@ -106,7 +106,7 @@ namespace clojure.reflect
       /// read the field directly on an instance of the same type. A keyword that is not a field
       /// returns null, leaving the caller to do an ordinary lookup.
       /// </summary>
-      public override global::clojure.lang.ILookupThunk getLookupThunk(global::clojure.lang.Keyword a) { var b = ((global::clojure.lang.IFn)(const__26).getRawRoot()).invoke((object)this); var c = a; switch ((global::clojure.lang.Util.hash(c) >> 0 & 7) - 0) { case 0: if (c == const__2) { return (global::clojure.lang.ILookupThunk)new cgb(null, b); } break; case 1: if (c == const__0) { return (global::clojure.lang.ILookupThunk)new cgd(null, b); } break; case 2: if (c == const__3) { return (global::clojure.lang.ILookupThunk)new cgf(null, b); } break; case 5: if (c == const__1) { return (global::clojure.lang.ILookupThunk)new cgh(null, b); } break; } return null; }
+      public override global::clojure.lang.ILookupThunk getLookupThunk(global::clojure.lang.Keyword a) { var b = ((global::clojure.lang.IFn)(const__26).getRawRoot()).invoke((object)this); var c = a; switch ((global::clojure.lang.Util.hash(c) >> 0 & 7) - 0) { case 0: if (c == const__2) { return (global::clojure.lang.ILookupThunk)new ParameterTypesThunk(null, b); } break; case 1: if (c == const__0) { return (global::clojure.lang.ILookupThunk)new NameThunk(null, b); } break; case 2: if (c == const__3) { return (global::clojure.lang.ILookupThunk)new FlagsThunk(null, b); } break; case 5: if (c == const__1) { return (global::clojure.lang.ILookupThunk)new DeclaringClassThunk(null, b); } break; } return null; }
 
       /// <summary>
       /// The four declared fields always count, even when null; extra keys add to that. For

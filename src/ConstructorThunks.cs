@@ -18,10 +18,10 @@ namespace clojure.reflect
       public object get(object a) { return ReferenceEquals(a?.GetType(), cls) ? field((global::DeftypeBase.clojure.reflect.Constructor29437)a) : this; }
    }
 
-   public sealed class cgb : FieldThunk { public cgb(object meta, object cls) : base(cls, r => r.parameter_types) { } }
-   public sealed class cgd : FieldThunk { public cgd(object meta, object cls) : base(cls, r => r.name) { } }
-   public sealed class cgf : FieldThunk { public cgf(object meta, object cls) : base(cls, r => r.flags) { } }
-   public sealed class cgh : FieldThunk { public cgh(object meta, object cls) : base(cls, r => r.declaring_class) { } }
+   public sealed class ParameterTypesThunk : FieldThunk { public ParameterTypesThunk(object meta, object cls) : base(cls, r => r.parameter_types) { } }
+   public sealed class NameThunk : FieldThunk { public NameThunk(object meta, object cls) : base(cls, r => r.name) { } }
+   public sealed class FlagsThunk : FieldThunk { public FlagsThunk(object meta, object cls) : base(cls, r => r.flags) { } }
+   public sealed class DeclaringClassThunk : FieldThunk { public DeclaringClassThunk(object meta, object cls) : base(cls, r => r.declaring_class) { } }
 
    /// <summary>
    /// The call sites through which the record builds its copies: each creates an instance of the Type
