@@ -86,39 +86,39 @@ namespace clojure.reflect
       /// Builds a copy with the new metadata and the same fields and extra keys; metadata does not
       /// take part in equality or hashing.
       /// </summary>
-      public override global::clojure.lang.IObj withMeta(global::clojure.lang.IPersistentMap a) { return (global::clojure.lang.IObj)__interop_ctor_29472(typeof(reflect.Constructor), name, declaring_class, parameter_types, flags, a, __extmap); }
+      public override global::clojure.lang.IObj withMeta(global::clojure.lang.IPersistentMap a) { return __interop_ctor_29472(typeof(reflect.Constructor), name, declaring_class, parameter_types, flags, a, __extmap); }
       /// <summary>
       /// Record copies are built through a dynamic call site held in a static field, with the type
       /// passed first and then the six constructor arguments in field order.
       /// </summary>
       public static new global::DeftypeBase.clojure.reflect.Constructor29437 __interop_ctor_29472(global::System.Type a, object __temp_1, object __temp_2, object __temp_3, object __temp_4, object __temp_5, object __temp_6) { global::System.Runtime.CompilerServices.CallSite<global::System.Func<global::System.Runtime.CompilerServices.CallSite, global::System.Type, object, object, object, object, object, object, object>> b; var c = __InternalDynamicExpressionInits_29471.sf0; b = c; return (global::DeftypeBase.clojure.reflect.Constructor29437)c.Target(b, a, __temp_1, __temp_2, __temp_3, __temp_4, __temp_5, __temp_6); }
 
-      public override object valAt(object a) { return ((global::DeftypeBase.clojure.reflect.Constructor29437)this).valAt(a, null); }
+      public override object valAt(object a) { return valAt(a, null); }
       /// <summary>
       /// Dispatch is on the low three bits of the key's hash; only buckets 0, 1, 2 and 5 hold a
       /// field keyword, and each bucket is then checked by reference equality, so only the interned
       /// keyword matches. A key that misses, including a symbol or string of the same name, falls
       /// through to the extension map with the caller's default.
       /// </summary>
-      public override object valAt(object a, object b) { var c = a; switch ((global::clojure.lang.Util.hash(c) >> 0 & 7) - 0) { case 0: if (c == const__2) { return parameter_types; } break; case 1: if (c == const__0) { return name; } break; case 2: if (c == const__3) { return flags; } break; case 5: if (c == const__1) { return declaring_class; } break; } return global::clojure.lang.RT.get(__extmap, a, b); }
+      public override object valAt(object a, object b) { switch (global::clojure.lang.Util.hash(a) & 7) { case 0: if (a == const__2) { return parameter_types; } break; case 1: if (a == const__0) { return name; } break; case 2: if (a == const__3) { return flags; } break; case 5: if (a == const__1) { return declaring_class; } break; } return global::clojure.lang.RT.get(__extmap, a, b); }
       /// <summary>
       /// Hands out a field-specific thunk that remembers this record's class, so a later lookup can
       /// read the field directly on an instance of the same type. A keyword that is not a field
       /// returns null, leaving the caller to do an ordinary lookup.
       /// </summary>
-      public override global::clojure.lang.ILookupThunk getLookupThunk(global::clojure.lang.Keyword a) { var b = ((global::clojure.lang.IFn)(const__26).getRawRoot()).invoke((object)this); var c = a; switch ((global::clojure.lang.Util.hash(c) >> 0 & 7) - 0) { case 0: if (c == const__2) { return (global::clojure.lang.ILookupThunk)new ParameterTypesThunk(null, b); } break; case 1: if (c == const__0) { return (global::clojure.lang.ILookupThunk)new NameThunk(null, b); } break; case 2: if (c == const__3) { return (global::clojure.lang.ILookupThunk)new FlagsThunk(null, b); } break; case 5: if (c == const__1) { return (global::clojure.lang.ILookupThunk)new DeclaringClassThunk(null, b); } break; } return null; }
+      public override global::clojure.lang.ILookupThunk getLookupThunk(global::clojure.lang.Keyword a) { var b = ((global::clojure.lang.IFn)(const__26).getRawRoot()).invoke(this); switch (global::clojure.lang.Util.hash(a) & 7) { case 0: if (a == const__2) { return new ParameterTypesThunk(null, b); } break; case 1: if (a == const__0) { return new NameThunk(null, b); } break; case 2: if (a == const__3) { return new FlagsThunk(null, b); } break; case 5: if (a == const__1) { return new DeclaringClassThunk(null, b); } break; } return null; }
 
       /// <summary>
       /// The four declared fields always count, even when null; extra keys add to that. For
       /// example, two extra keys give a count of 6.
       /// </summary>
-      public override int count() { return global::clojure.lang.RT.intCast(global::clojure.lang.Numbers.add(((long)4), ((long)global::clojure.lang.RT.count((object)__extmap)))); }
+      public override int count() { return global::clojure.lang.RT.intCast(global::clojure.lang.Numbers.add(4, global::clojure.lang.RT.count(__extmap))); }
       /// <summary>
       /// A record always has its four fields, so there is no empty value of this type and asking
       /// for one throws.
       /// </summary>
       public override global::clojure.lang.IPersistentCollection empty() { throw new global::System.InvalidOperationException(((string)((global::clojure.lang.IFn)(const__28).getRawRoot()).invoke((object)"Can't create empty: ", (object)"clojure.reflect.Constructor"))); }
-      public override global::clojure.lang.IPersistentMap cons(object a) { return (global::clojure.lang.IPersistentMap)((global::clojure.lang.IFn)(object)const__11).invoke(this, a); }
+      public override global::clojure.lang.IPersistentMap cons(object a) { return (global::clojure.lang.IPersistentMap)const__11.invoke(this, a); }
       /// <summary>
       /// The class check runs before the casts below, so an object of another type returns false
       /// instead of failing the cast. Fields are compared in declaration order and the first
@@ -131,18 +131,18 @@ namespace clojure.reflect
       /// whose stored value is null; the four field keys are therefore always reported present,
       /// even when their field holds null.
       /// </summary>
-      public override bool containsKey(object a) { return global::clojure.lang.RT.booleanCast(((global::clojure.lang.IFn)(const__24).getRawRoot()).invoke((object)global::clojure.lang.Util.identical(this, ((global::DeftypeBase.clojure.reflect.Constructor29437)this).valAt(a, this)))); }
+      public override bool containsKey(object a) { return global::clojure.lang.RT.booleanCast(((global::clojure.lang.IFn)(const__24).getRawRoot()).invoke(global::clojure.lang.Util.identical(this, valAt(a, this)))); }
       /// <summary>
       /// Uses the same self-as-sentinel lookup as containsKey, so a field or extra key holding null
       /// still yields an entry, and only a truly absent key yields null.
       /// </summary>
-      public override global::clojure.lang.IMapEntry entryAt(object a) { var b = ((global::DeftypeBase.clojure.reflect.Constructor29437)this).valAt(a, this); return (global::clojure.lang.IMapEntry)(!global::clojure.lang.Util.identical(this, b) ? new global::clojure.lang.MapEntry(a, b) : null); }
+      public override global::clojure.lang.IMapEntry entryAt(object a) { var b = valAt(a, this); return !global::clojure.lang.Util.identical(this, b) ? new global::clojure.lang.MapEntry(a, b) : null; }
       /// <summary>
       /// Field entries come first in declaration order, followed by any extra keys, so the four
       /// fields always appear even when their values are null.
       /// </summary>
       public override global::clojure.lang.ISeq seq() { return (global::clojure.lang.ISeq)((global::clojure.lang.IFn)(const__22).getRawRoot()).invoke(((global::clojure.lang.IFn)(const__23).getRawRoot()).invoke((object)global::clojure.lang.RT.vector(new global::clojure.lang.MapEntry(const__0, name), new global::clojure.lang.MapEntry(const__1, declaring_class), new global::clojure.lang.MapEntry(const__2, parameter_types), new global::clojure.lang.MapEntry(const__3, flags)), __extmap)); }
-      public override global::System.Collections.Generic.IEnumerator<global::clojure.lang.IMapEntry> __n340d4d2c9f7d68221693fc07() { return (global::System.Collections.Generic.IEnumerator<global::clojure.lang.IMapEntry>)new global::clojure.lang.RecordEnumerable(this, (global::clojure.lang.IPersistentVector)const__21, global::clojure.lang.RT.iter((object)__extmap)).GetEnumerator(); }
+      public override global::System.Collections.Generic.IEnumerator<global::clojure.lang.IMapEntry> __n340d4d2c9f7d68221693fc07() { return new global::clojure.lang.RecordEnumerable(this, (global::clojure.lang.IPersistentVector)const__21, global::clojure.lang.RT.iter(__extmap)).GetEnumerator(); }
       /// <summary>
       /// Keys are compared with identical?, so only the interned field keywords replace a field;
       /// any other key, even an equal but distinct object, is stored in the extension map. Each
@@ -159,7 +159,7 @@ namespace clojure.reflect
       /// Throws when the key already resolves, whether it is a field or an extra key, so the four
       /// field keys always throw here.
       /// </summary>
-      public override global::clojure.lang.IPersistentMap assocEx(object a, object b) { if (((global::DeftypeBase.clojure.reflect.Constructor29437)this).containsKey(a)) { throw new global::System.Exception("Key already present"); } return (global::clojure.lang.IPersistentMap)((global::DeftypeBase.clojure.reflect.Constructor29437)this).assoc(a, b); }
+      public override global::clojure.lang.IPersistentMap assocEx(object a, object b) { if (containsKey(a)) { throw new global::System.Exception("Key already present"); } return assoc(a, b); }
       /// <summary>
       /// Removing an extra key keeps the record type, and not-empty turns an emptied extension map
       /// back into null. Removing one of the four field keys cannot keep the shape, so the result
@@ -178,14 +178,14 @@ namespace clojure.reflect
       public static new global::DeftypeBase.clojure.reflect.Constructor29437 __interop_ctor_29482(global::System.Type a, object __temp_1, object __temp_2, object __temp_3, object __temp_4, object __temp_5, object __temp_6) { global::System.Runtime.CompilerServices.CallSite<global::System.Func<global::System.Runtime.CompilerServices.CallSite, global::System.Type, object, object, object, object, object, object, object>> b; var c = __InternalDynamicExpressionInits_29471.sf10; b = c; return (global::DeftypeBase.clojure.reflect.Constructor29437)c.Target(b, a, __temp_1, __temp_2, __temp_3, __temp_4, __temp_5, __temp_6); }
       public static new global::DeftypeBase.clojure.reflect.Constructor29437 __interop_ctor_29483(global::System.Type a, object __temp_1, object __temp_2, object __temp_3, object __temp_4, object __temp_5, object __temp_6) { global::System.Runtime.CompilerServices.CallSite<global::System.Func<global::System.Runtime.CompilerServices.CallSite, global::System.Type, object, object, object, object, object, object, object>> b; var c = __InternalDynamicExpressionInits_29471.sf11; b = c; return (global::DeftypeBase.clojure.reflect.Constructor29437)c.Target(b, a, __temp_1, __temp_2, __temp_3, __temp_4, __temp_5, __temp_6); }
 
-      public override int __n143e375b54a12c364671503c() { return global::clojure.lang.RT.intCast(global::clojure.lang.Numbers.add(((long)4), ((long)global::clojure.lang.RT.count((object)__extmap)))); }
-      public override global::clojure.lang.IPersistentCollection __n63652787d44f2f4dfe36c090(object a) { return (global::clojure.lang.IPersistentCollection)((global::clojure.lang.IFn)(object)const__11).invoke(this, a); }
-      public override int __n95c1fc031f3a645cd146716e() { return global::clojure.lang.RT.intCast(global::clojure.lang.Numbers.add(((long)4), ((long)global::clojure.lang.RT.count((object)__extmap)))); }
-      public override int get_Count() { return ((global::DeftypeBase.clojure.reflect.Constructor29437)this).count(); }
+      public override int __n143e375b54a12c364671503c() { return global::clojure.lang.RT.intCast(global::clojure.lang.Numbers.add(4, global::clojure.lang.RT.count(__extmap))); }
+      public override global::clojure.lang.IPersistentCollection __n63652787d44f2f4dfe36c090(object a) { return (global::clojure.lang.IPersistentCollection)const__11.invoke(this, a); }
+      public override int __n95c1fc031f3a645cd146716e() { return global::clojure.lang.RT.intCast(global::clojure.lang.Numbers.add(4, global::clojure.lang.RT.count(__extmap))); }
+      public override int get_Count() { return count(); }
       public override bool get_IsFixedSize() { return global::clojure.lang.RT.booleanCast(true); }
       public override bool get_IsReadOnly() { return global::clojure.lang.RT.booleanCast(true); }
       public override bool get_IsSynchronized() { return global::clojure.lang.RT.booleanCast(true); }
-      public override object get_Item(object a) { return ((global::DeftypeBase.clojure.reflect.Constructor29437)this).valAt(a); }
+      public override object get_Item(object a) { return valAt(a); }
       /// <summary>
       /// The dictionary view is read-only; all mutating members throw instead of changing the
       /// record.
@@ -204,13 +204,13 @@ namespace clojure.reflect
       public override global::System.Collections.ICollection get_Values() { return (global::System.Collections.ICollection)((global::clojure.lang.IFn)(const__5).getRawRoot()).invoke(((global::clojure.lang.IFn)(const__6).getRawRoot()).invoke((object)this)); }
       public override void Add(object a, object b) { throw new global::System.NotSupportedException(); }
       public override void Clear() { throw new global::System.NotSupportedException(); }
-      public override bool Contains(object a) { return ((global::DeftypeBase.clojure.reflect.Constructor29437)this).containsKey(a); }
+      public override bool Contains(object a) { return containsKey(a); }
       /// <summary>
       /// Copying to an array is not supported on this view and always throws.
       /// </summary>
       public override void CopyTo(global::System.Array a, int b) { throw new global::System.InvalidOperationException(); }
-      public override global::System.Collections.IDictionaryEnumerator __n963379ade8952e488784a616() { return (global::System.Collections.IDictionaryEnumerator)new global::clojure.lang.Runtime.ImmutableDictionaryEnumerator(this); }
-      public override global::System.Collections.IEnumerator __n6444e0aa272a36d38da71428() { return (global::System.Collections.IEnumerator)new global::clojure.lang.RecordEnumerable(this, (global::clojure.lang.IPersistentVector)const__4, global::clojure.lang.RT.iter((object)__extmap)).GetEnumerator(); }
+      public override global::System.Collections.IDictionaryEnumerator __n963379ade8952e488784a616() { return new global::clojure.lang.Runtime.ImmutableDictionaryEnumerator(this); }
+      public override global::System.Collections.IEnumerator __n6444e0aa272a36d38da71428() { return new global::clojure.lang.RecordEnumerable(this, (global::clojure.lang.IPersistentVector)const__4, global::clojure.lang.RT.iter(__extmap)).GetEnumerator(); }
 
       /// <summary>
       /// Reports no arity as supported, whatever number is asked about.
